@@ -196,6 +196,56 @@ namespace ZalriTo.View.Sales_Report
             }
         }
 
+        /// <summary>
+        /// Runs the sales query for the checked codes, totals it under "Genel Toplam" and writes the
+        /// table with the sales percentage to the spreadsheet.
+        /// </summary>
+        private void btnSorgula_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                strYil = SeciliKodlar(chkYil);
+                strSezon = SeciliKodlar(chkSezon);
+                strMarkalar = SeciliKodlar(chkMarkalar);
+                strUrunGrubu = SeciliKodlar(chkUrunGrubu);
+                strMagazalar = SeciliKodlar(chkMagazalar);
+                strMusteriKodu = SeciliKodlar(chkMusteriKodu);
+                dtSatislar = cMain.GetSatislar(strYil, strSezon, strMarkalar, strUrunGrubu, strMagazalar, strMusteriKodu);
+
+                dtToplamIslemleri.Rows.Clear();
+                flDepoAdeti = flKesimAdeti = fl36 = fl38 = fl40 = fl42 = fl44 = fl46 = flGenelToplam = 0;
+                foreach (DataRow row in dtSatislar.Rows)
+                {
+                    dtToplamIslemleri.Rows.Add(row.ItemArray);
+                    flDepoAdeti += Convert.ToDouble(row["Depo_Adet"]);
+                    flKesimAdeti += Convert.ToDouble(row["Kesim_Adeti"]);
+                    fl36 += Convert.ToDouble(row["36 (S)"]);
+                    fl38 += Convert.ToDouble(row["38 (M)"]);
+                    fl40 += Convert.ToDouble(row["40 (L)"]);
+                    fl42 += Convert.ToDouble(row["42 (XL)"]);
+                    fl44 += Convert.ToDouble(row["44 (XXL)"]);
+                    fl46 += Convert.ToDouble(row["46 (STD)"]);
+                }
+                flGenelToplam = fl36 + fl38 + fl40 + fl42 + fl44 + fl46;
+                flSatisYuzdesi = flKesimAdeti == 0 ? 0 : flGenelToplam / flKesimAdeti * 100;
+                dtToplamIslemleri.Rows.Add("Genel Toplam", null, null, flDepoAdeti, flKesimAdeti, fl36, fl38, fl40, fl42, fl44, fl46);
+
+                Worksheet worksheet = spControl.Document.Worksheets[0];
+                worksheet.Clear(worksheet.GetUsedRange());
+                worksheet.Import(dtToplamIslemleri, true, 0, 0);
+                worksheet.Cells[dtToplamIslemleri.Rows.Count + 2, 0].Value = "Satış Yüzdesi";
+                worksheet.Cells[dtToplamIslemleri.Rows.Count + 2, 1].Value = flSatisYuzdesi;
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show("Hata: " + ex.Message);
+            }
+        }
+
+        /// <summary>The checked codes of a list, each followed by a comma ("A,B,").</summary>
+        private static string SeciliKodlar(DevExpress.XtraEditors.CheckedComboBoxEdit chk) =>
+            string.Concat(chk.Properties.GetItems().GetCheckedValues().Select(x => x + ","));
+
         private void releaseObject(object obj)
         {
             try
