@@ -65,7 +65,7 @@ namespace DevExpress.XtraEditors
                 lstSecili.Remove(objDeger);
                 if (a.NewValue == CheckState.Checked)
                     lstSecili.Add(objDeger);
-                BeginInvoke((Action)MetniGuncelle);
+                MetniGuncelle();
             };
             new ToolStripDropDown { Items = { new ToolStripControlHost(lstKutu) } }.Show(this, 0, Height);
         }
