@@ -8,10 +8,10 @@ namespace ZalriTo.Controller
    public static class App
     {
         /// <summary>
-        /// Path.Combine returns its second argument when that argument is rooted, so a startup path
-        /// of C:\App gives C:\App\AppDatabase.db. The path is rebuilt on every access.
+        /// The settings file in the program's folder: a startup path of C:\App gives
+        /// C:\App\AppDatabase.db. The path is rebuilt on every access.
         /// </summary>
-        public static string GetAppDataFile => Path.Combine(System.Windows.Forms.Application.StartupPath, Application.StartupPath+ "\\AppDatabase.db");
+        public static string GetAppDataFile => Path.Combine(Application.StartupPath, "AppDatabase.db");
     }
 
     /// <summary>
