@@ -33,7 +33,7 @@ namespace ZalriTo.View.Sales_Report
             this.lblSezon = new DevExpress.XtraEditors.LabelControl();
             this.lblMagazalar = new DevExpress.XtraEditors.LabelControl();
             this.lblMarkalar = new DevExpress.XtraEditors.LabelControl();
-            this.pnFiil = new DevExpress.XtraEditors.PanelControl();
+            this.pnFill = new DevExpress.XtraEditors.PanelControl();
             this.spControl = new DevExpress.XtraSpreadsheet.SpreadsheetControl();
             ((System.ComponentModel.ISupportInitialize)(this.pnTop)).BeginInit();
             this.pnTop.SuspendLayout();
@@ -43,8 +43,8 @@ namespace ZalriTo.View.Sales_Report
             ((System.ComponentModel.ISupportInitialize)(this.chkSezon.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.chkMagazalar.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.chkMarkalar.Properties)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.pnFiil)).BeginInit();
-            this.pnFiil.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.pnFill)).BeginInit();
+            this.pnFill.SuspendLayout();
             this.SuspendLayout();
             // 
             // pnTop
@@ -194,14 +194,14 @@ namespace ZalriTo.View.Sales_Report
             this.lblMarkalar.TabIndex = 0;
             this.lblMarkalar.Text = "Markalar";
             // 
-            // pnFiil
+            // pnFill
             // 
-            this.pnFiil.Controls.Add(this.spControl);
-            this.pnFiil.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.pnFiil.Location = new System.Drawing.Point(0, 149);
-            this.pnFiil.Name = "pnFiil";
-            this.pnFiil.Size = new System.Drawing.Size(806, 363);
-            this.pnFiil.TabIndex = 0;
+            this.pnFill.Controls.Add(this.spControl);
+            this.pnFill.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.pnFill.Location = new System.Drawing.Point(0, 149);
+            this.pnFill.Name = "pnFill";
+            this.pnFill.Size = new System.Drawing.Size(806, 363);
+            this.pnFill.TabIndex = 0;
             // 
             // spControl
             // 
@@ -219,7 +219,7 @@ namespace ZalriTo.View.Sales_Report
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(806, 512);
-            this.Controls.Add(this.pnFiil);
+            this.Controls.Add(this.pnFill);
             this.Controls.Add(this.pnTop);
             this.Name = "frmSalesReport";
             this.Text = "Satış Raporu";
@@ -233,15 +233,15 @@ namespace ZalriTo.View.Sales_Report
             ((System.ComponentModel.ISupportInitialize)(this.chkSezon.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.chkMagazalar.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.chkMarkalar.Properties)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.pnFiil)).EndInit();
-            this.pnFiil.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.pnFill)).EndInit();
+            this.pnFill.ResumeLayout(false);
             this.ResumeLayout(false);
         }
 
         #endregion
 
         private DevExpress.XtraEditors.PanelControl pnTop;
-        private DevExpress.XtraEditors.PanelControl pnFiil;
+        private DevExpress.XtraEditors.PanelControl pnFill;
         private DevExpress.XtraEditors.LabelControl lblYil;
         private DevExpress.XtraEditors.LabelControl lblUrunGrubu;
         private DevExpress.XtraEditors.LabelControl lblMusteriKodu;
