@@ -280,7 +280,7 @@ namespace ZalriTo.View.Sales_Report
                 string strSezon = string.Empty;
                 string strUrunGrubu = string.Empty;
                 string strYil = string.Empty;
-                string strMusteriKodlari = string.Empty;
+                string strMusteriKodu = string.Empty;
 
                 // The stored codes are separated by commas, but each editor reads its edit value
                 // using its own SeparatorChar, so the codes are re-joined with that character.
@@ -296,9 +296,9 @@ namespace ZalriTo.View.Sales_Report
                     // The trailing comma gives an empty last entry: "A,B," splits into "A", "B"
                     // and "", and each is followed by the separator.
                     string[] arrMarkalar = app.strMarkalar.Split(',');
-                    foreach (string strMarkalarlar in arrMarkalar)
+                    foreach (string strKod in arrMarkalar)
                     {
-                        strMarkalar = strMarkalar + strMarkalarlar + chszMarkalar;
+                        strMarkalar = strMarkalar + strKod + chszMarkalar;
                     }
                     chkMarkalar.SetEditValue(strMarkalar);
                 }
@@ -306,9 +306,9 @@ namespace ZalriTo.View.Sales_Report
                 if (!string.IsNullOrEmpty(app.strMagazalar))
                 {
                     string[] arrMagazalar = app.strMagazalar.Split(',');
-                    foreach (string arrMagaza in arrMagazalar)
+                    foreach (string strKod in arrMagazalar)
                     {
-                        strMagazalar = strMagazalar + arrMagaza + chszMagazalar;
+                        strMagazalar = strMagazalar + strKod + chszMagazalar;
                     }
                     chkMagazalar.SetEditValue(strMagazalar);
                 }
@@ -316,9 +316,9 @@ namespace ZalriTo.View.Sales_Report
                 if (!string.IsNullOrEmpty(app.strSezon))
                 {
                     string[] arrSezonlar = app.strSezon.Split(',');
-                    foreach (string arrSezon in arrSezonlar)
+                    foreach (string strKod in arrSezonlar)
                     {
-                        strSezon = strSezon + arrSezon + chszSezon;
+                        strSezon = strSezon + strKod + chszSezon;
                     }
                     chkSezon.SetEditValue(strSezon);
                 }
@@ -326,9 +326,9 @@ namespace ZalriTo.View.Sales_Report
                 if (!string.IsNullOrEmpty(app.strUrunGrubu))
                 {
                     string[] arrUrunGrubu = app.strUrunGrubu.Split(',');
-                    foreach (string arrUrungrubu in arrUrunGrubu)
+                    foreach (string strKod in arrUrunGrubu)
                     {
-                        strUrunGrubu = strUrunGrubu + arrUrungrubu + chszUrunGrubu;
+                        strUrunGrubu = strUrunGrubu + strKod + chszUrunGrubu;
                     }
                     chkUrunGrubu.SetEditValue(strUrunGrubu);
                 }
@@ -336,9 +336,9 @@ namespace ZalriTo.View.Sales_Report
                 if (!string.IsNullOrEmpty(app.strYil))
                 {
                     string[] arrYil = app.strYil.Split(',');
-                    foreach (string arrYillar in arrYil)
+                    foreach (string strKod in arrYil)
                     {
-                        strYil = strYil + arrYillar + chszYil;
+                        strYil = strYil + strKod + chszYil;
                     }
                     chkYil.SetEditValue(strYil);
                 }
@@ -346,11 +346,11 @@ namespace ZalriTo.View.Sales_Report
                 if (!string.IsNullOrEmpty(app.strMusteriKodu))
                 {
                     string[] arrMusteriKodu = app.strMusteriKodu.Split(',');
-                    foreach (string arrMusteriKodlari in arrMusteriKodu)
+                    foreach (string strKod in arrMusteriKodu)
                     {
-                        strMusteriKodlari = strMusteriKodlari + arrMusteriKodlari + chszMusteriKodu;
+                        strMusteriKodu = strMusteriKodu + strKod + chszMusteriKodu;
                     }
-                    chkMusteriKodu.SetEditValue(strMusteriKodlari);
+                    chkMusteriKodu.SetEditValue(strMusteriKodu);
                 }
             }
         }        
